@@ -1,4 +1,4 @@
-// Stand-in for the maker's Infragistics.Win.UltraWinToolbars.ToolbarStyle, which may not be used here.
+// Stand-in for the maker's Infragistics.Win.UltraWinToolbars.ToolbarStyle.
 
 namespace Infragistics.Win.UltraWinToolbars
 {

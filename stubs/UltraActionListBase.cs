@@ -1,4 +1,4 @@
-// Stand-in for the maker's Infragistics.Win.Design.UltraActionListBase<T>, which may not be used here.
+// Stand-in for the maker's Infragistics.Win.Design.UltraActionListBase<T>.
 
 using System.ComponentModel;
 using System.ComponentModel.Design;

@@ -1,4 +1,4 @@
-// Stand-in for the maker's Infragistics.Win.Design.UltraComponentDesigner, which may not be used here.
+// Stand-in for the maker's Infragistics.Win.Design.UltraComponentDesigner.
 
 using System.ComponentModel.Design;
 
