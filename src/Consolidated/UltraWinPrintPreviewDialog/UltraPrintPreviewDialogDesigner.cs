@@ -43,7 +43,7 @@ namespace Infragistics.Win.Printing
             UltraPrintPreviewDialog ultraPreview = component as UltraPrintPreviewDialog;
 
             if (null != ultraPreview) 
-                ultraPreview.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+                ultraPreview.StartPosition = FormStartPosition.Manual;
 
             base.Initialize(component);
         }
@@ -89,12 +89,12 @@ namespace Infragistics.Win.Printing
         /// <seealso cref="UltraPrintPreviewDialogDesigner.ActionLists"/>
         /// <seealso cref="DesignerActionPropertyItem"/>
         /// </remarks>
-        public class UltraPrintPreviewDialogActionList : Infragistics.Win.Design.UltraActionListBase<UltraPrintPreviewDialog>
+        public class UltraPrintPreviewDialogActionList : UltraActionListBase<UltraPrintPreviewDialog>
         {
             /// <summary>
             /// Initializes a new instance of the <see cref="UltraPrintPreviewDialogActionList"/> class.
             /// </summary>
-            /// <param name="product">The product to associated with the instance of this <see cref="UltraPrintPreviewDialogActionList"/></param>
+            /// <param name="product">The product associated with the instance of this <see cref="UltraPrintPreviewDialogActionList"/></param>
             /// <remarks>
             /// <seealso cref="UltraPrintPreviewDialogActionList"/>
             /// </remarks>
